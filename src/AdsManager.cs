@@ -124,6 +124,7 @@ using UnityEngine.Advertisements;
     private void RequestInterstitial()
     {
         string adUnitId = "ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX";
+        interstitial?.Destroy();
 
         // Create an interstitial.
         interstitial = new InterstitialAd(adUnitId);

@@ -41,4 +41,8 @@ public class InterstitialAd
         Console.WriteLine("AdMob interstitial shown");
         loaded = false;
     }
+
+    public void Destroy()
+    {
+    }
 }

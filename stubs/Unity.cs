@@ -52,7 +52,6 @@ public static class Engine
     public static float time;
     internal static PriorityQueue<Action, float> pending = new();
 
-    // A new scene: what was scheduled is dropped.
     public static void Load(GameObject gameObject)
     {
         time = 0;
